@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -7,7 +8,7 @@ namespace DataLayerAdoNet
 {
     public class DatabaseHelper
 	{
-		public string ConnectionString { get { return "Data Source=dbhost.example\\SQLEXPRESS;Initial Catalog=CourseDatabase;Integrated Security=True"; } }
+		public string ConnectionString { get { return ConfigurationManager.ConnectionStrings["CourseDatabase"].ConnectionString; } }
 
 		public DataTable GetDataFromDB(string sqlString, Dictionary<string, string> parameters)
 		{
