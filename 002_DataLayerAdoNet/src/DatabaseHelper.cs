@@ -80,9 +80,9 @@ namespace DataLayerAdoNet
 			{
 				foreach (var key in parameters)
 				{
-					// The object cast picks the name/value overload; every value is sent as a
-					// string, and each key must match a placeholder in the SQL text.
-					myCommand.Parameters.Add(key.Key, (object)key.Value);
+					// Every value is sent as a string, and each key must match a placeholder in
+					// the SQL text.
+					myCommand.Parameters.Add(key.Key, key.Value);
 				}
 			}
 		}
